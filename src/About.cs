@@ -65,7 +65,7 @@ namespace RoverBTUSW
             {
                 _log.Error("Error opening link.");
                 var noInternetDialog = new ModalErrorDialog(
-                   "Unable to access education.vendor.example. Please first establish an internet connection and reopen the app to view full version information."
+                   "Unable to access education.vendor.example. Please first establish an internet connection and reopen the app to view full version information.", null
                 );
                 noInternetDialog.ShowDialog(this);
             }

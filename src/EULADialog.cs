@@ -69,7 +69,7 @@ namespace RoverBTUSW
                 {
                     _log.Error("Error opening link.");
                     var noInternetDialog = new ModalErrorDialog(
-                       "Unable to open link."
+                       "Unable to open link.", null
                     );
                     noInternetDialog.ShowDialog(this);
                 }

@@ -11,7 +11,7 @@ namespace RoverBTUSW
     {
         private static readonly ILog _log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         private readonly IProcessLauncher _processLauncher;
-        public ModalErrorDialog(IProcessLauncher processLauncher)
+        public ModalErrorDialog(IProcessLauncher processLauncher = null)
         {
             // A null launcher falls back to ProcessLauncher; MainForm relies on this by passing
             // null.
@@ -30,6 +30,16 @@ namespace RoverBTUSW
                "</body></html>";
             webBrowser1.ScrollBarsEnabled = false;
             _log.Info("Starting Modal Error Dialog.");
+        }
+
+        /// <summary>
+        /// Shows the given message in place of the default update-error text.
+        /// </summary>
+        public ModalErrorDialog(string message, IProcessLauncher processLauncher) : this(processLauncher)
+        {
+            webBrowser1.Visible = false;
+            lblErrorDescription.Visible = true;
+            lblErrorDescription.Text = message;
         }
 
         private void ModalErrorDialog_Load(object sender, EventArgs e)
