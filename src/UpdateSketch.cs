@@ -360,7 +360,7 @@ namespace RoverBTUSW
             try
             {
                 _log.Info("About dialog called.");
-                About aboutForm = new About(Program.CurrentVersion, ConfigurationManager.AppSettings["CopyrightYear"]);
+                About aboutForm = new About(Program.CurrentVersion, ConfigurationManager.AppSettings["CopyrightYear"], null);
                 aboutForm.ShowDialog(this);
             }
             catch (Exception)
@@ -405,7 +405,7 @@ namespace RoverBTUSW
         {
             // The main form is shown at this page's position, and the result state is reset before
             // hiding.
-            Program.mainForm.Bounds = PrevBounds;
+            Program.mainForm.Location = PrevBounds.Location;
             Program.mainForm.Show();
 
             UpdUI_picProgressLoading("new");
