@@ -11,8 +11,6 @@ namespace RoverBTUSW.Properties {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
-        private static global::System.Globalization.CultureInfo resourceCulture;
-        
         internal Resources() {
         }
         
@@ -28,57 +26,45 @@ namespace RoverBTUSW.Properties {
             }
         }
         
-        /// <summary>
-        /// Overrides the current thread's CurrentUICulture for lookups through this class.
-        /// </summary>
-        internal static global::System.Globalization.CultureInfo Culture {
-            get {
-                return resourceCulture;
-            }
-            set {
-                resourceCulture = value;
-            }
-        }
-        
         internal static byte[] icon_connected {
             get {
-                return ((byte[])(ResourceManager.GetObject("icon_connected", resourceCulture)));
+                return ((byte[])(ResourceManager.GetObject("icon_connected")));
             }
         }
         
         internal static byte[] icon_not_connected {
             get {
-                return ((byte[])(ResourceManager.GetObject("icon_not_connected", resourceCulture)));
+                return ((byte[])(ResourceManager.GetObject("icon_not_connected")));
             }
         }
         
         internal static byte[] icon_success {
             get {
-                return ((byte[])(ResourceManager.GetObject("icon_success", resourceCulture)));
+                return ((byte[])(ResourceManager.GetObject("icon_success")));
             }
         }
         
         internal static byte[] icon_progress_gif {
             get {
-                return ((byte[])(ResourceManager.GetObject("icon_progress_gif", resourceCulture)));
+                return ((byte[])(ResourceManager.GetObject("icon_progress_gif")));
             }
         }
         
         internal static global::System.Drawing.Bitmap img_computer_connect {
             get {
-                return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("img_computer_connect", resourceCulture)));
+                return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("img_computer_connect")));
             }
         }
         
         internal static global::System.Drawing.Bitmap about_app_logo {
             get {
-                return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("about_app_logo", resourceCulture)));
+                return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("about_app_logo")));
             }
         }
         
         internal static global::System.Drawing.Bitmap tilogoAbout {
             get {
-                return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("tilogoAbout", resourceCulture)));
+                return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("tilogoAbout")));
             }
         }
     }

@@ -18,7 +18,7 @@ namespace RoverBTUSW.Utilities
         /// <summary>
         /// USB vendor and product id of the Rover BT, as Windows names its key under Enum\USB.
         /// </summary>
-        public const string ROVER_USB_ID = "VID_3E2A&PID_0001";
+        private const string ROVER_USB_ID = "VID_3E2A&PID_0001";
         private const string ROVER_ENUM_KEY = @"SYSTEM\CurrentControlSet\Enum\USB\" + ROVER_USB_ID;
         private const string ACTIVE_PORTS_KEY = @"HARDWARE\DEVICEMAP\SERIALCOMM";
 
