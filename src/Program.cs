@@ -87,6 +87,10 @@ namespace RoverBTUSW
                 // InvalidOperationException.
                 Application.SetCompatibleTextRenderingDefault(false);
             }
+            else
+            {
+                return;
+            }
             try
             {
 
