@@ -147,11 +147,12 @@ namespace RoverBTUSW
 
 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     // Any exception from the licence check or the windows ends up here. An
                     // exception thrown by this dialog is caught by the outer handler and logged as
                     // fatal.
+                    log.Error("Error running the application.", ex);
                     ModalErrorDialog errorDialog = new ModalErrorDialog(null);
                     errorDialog.ShowDialog();
             }
