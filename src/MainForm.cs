@@ -15,6 +15,8 @@ namespace RoverBTUSW
         private static readonly ILog _log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         private readonly IProcessLauncher _processLauncher;
         private bool deviceConnected;
+        // Device checks run one at a time under this lock, so the last check's result is the one shown.
+        private readonly object deviceCheckLock = new object();
         public MainForm(IProcessLauncher processLauncher)
         {
             // A null launcher falls back to ProcessLauncher, so callers may pass null.
@@ -42,8 +44,11 @@ namespace RoverBTUSW
 		    // USBDeviceWatcher marshals the UI changes back with Invoke.
 		    Thread t = new Thread(() => 
 		    {
-			deviceConnected = Program.usbWatcher.IsDeviceConnected();
-			USBDeviceWatcher();
+			lock (deviceCheckLock)
+			{
+			    deviceConnected = Program.usbWatcher.IsDeviceConnected();
+			    USBDeviceWatcher();
+			}
 		    });
 		    t.Start();
 		}
@@ -54,8 +59,11 @@ namespace RoverBTUSW
 		    // the event type.
 		    Thread t = new Thread(() => 
 		    {
-			deviceConnected = Program.usbWatcher.IsDeviceConnected();
-			USBDeviceWatcher();
+			lock (deviceCheckLock)
+			{
+			    deviceConnected = Program.usbWatcher.IsDeviceConnected();
+			    USBDeviceWatcher();
+			}
 		    });
 		    t.Start();
 		}

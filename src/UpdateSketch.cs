@@ -24,6 +24,8 @@ namespace RoverBTUSW
 
         private bool isUpdating;
         private bool deviceConnected;
+        // Device checks run one at a time under this lock, so the last check's result is the one shown.
+        private readonly object deviceCheckLock = new object();
 
         static UpdateSketch()
         {
@@ -253,8 +255,11 @@ namespace RoverBTUSW
                         // through Invoke, so it can be called from here.
                         Thread deviceChangeThread = new Thread(() =>
                         {
-                            deviceConnected = Program.usbWatcher.IsDeviceConnected();
-                            RoverWatcher();
+                            lock (deviceCheckLock)
+                            {
+                                deviceConnected = Program.usbWatcher.IsDeviceConnected();
+                                RoverWatcher();
+                            }
                         });
                         deviceChangeThread.Start();
 
@@ -263,8 +268,11 @@ namespace RoverBTUSW
                     case DBT_DEVICEREMOVECOMPLETE:
                         Thread deviceChangeThread2 = new Thread(() =>
                         {
-                            deviceConnected = Program.usbWatcher.IsDeviceConnected();
-                            RoverWatcher();
+                            lock (deviceCheckLock)
+                            {
+                                deviceConnected = Program.usbWatcher.IsDeviceConnected();
+                                RoverWatcher();
+                            }
                         });
                         deviceChangeThread2.Start();
                         break;
