@@ -315,10 +315,10 @@ namespace RoverBTUSW
                 this.Invoke(
                                  (MethodInvoker)delegate ()
                                  {
-                                     // SafeFileName is empty until a file has been chosen. The
-                                     // Update button is enabled only when a file is chosen and no
-                                     // update is running.
-                                     if (!ofdSketch.SafeFileName.Equals("") && isUpdating == false)
+                                     // The sketch path is empty until a .rvr file has been chosen.
+                                     // The Update button is enabled only when a sketch is chosen and
+                                     // no update is running.
+                                     if (!Program.sketchPath.Equals("") && isUpdating == false)
                                      {
                                          btnUpdate.Enabled = true;
                                          btnUpdate.Focus();
