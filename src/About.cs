@@ -68,6 +68,7 @@ namespace RoverBTUSW
                    "Unable to access education.vendor.example. Please first establish an internet connection and reopen the app to view full version information.", null
                 );
                 noInternetDialog.ShowDialog(this);
+                noInternetDialog.Dispose();
             }
         }
     }

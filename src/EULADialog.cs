@@ -72,6 +72,7 @@ namespace RoverBTUSW
                        "Unable to open link.", null
                     );
                     noInternetDialog.ShowDialog(this);
+                    noInternetDialog.Dispose();
                 }
                 // The navigation is cancelled even when the launch fails, so the dialog keeps its
                 // text.

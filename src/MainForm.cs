@@ -143,6 +143,7 @@ namespace RoverBTUSW
                 // this form's.
                 ModalErrorDialog newformMsg = new ModalErrorDialog(null);
                 newformMsg.ShowDialog(this);
+                newformMsg.Dispose();
             }
         }
         private void MenuItemAbout_Click(object sender, EventArgs e)
@@ -152,12 +153,14 @@ namespace RoverBTUSW
                 _log.Debug("About dialog called.");
                 About about = new About(Program.CurrentVersion, ConfigurationManager.AppSettings["CopyrightYear"], null);
                 about.ShowDialog(this);
+                about.Dispose();
                 
             }catch (Exception)
             {
                 _log.Error("Error loading About dialog.");
                 ModalErrorDialog newformMsg = new ModalErrorDialog(null);
                 newformMsg.ShowDialog(this);
+                newformMsg.Dispose();
             }
             
         }

@@ -65,6 +65,7 @@ namespace RoverBTUSW
                     // A failed launch opens another instance of this dialog on top of this one.
                     ModalErrorDialog newformMsg = new ModalErrorDialog(_processLauncher);
                     newformMsg.ShowDialog();
+                    newformMsg.Dispose();
                 }
                 // Cancelled whether or not the launch worked, so the dialog keeps showing its
                 // message.
@@ -105,6 +106,7 @@ namespace RoverBTUSW
                 _log.Error("Error opening link.");
                 ModalErrorDialog newformMsg = new ModalErrorDialog(_processLauncher);
                 newformMsg.ShowDialog();
+                newformMsg.Dispose();
             }
         }
         private void Form_KeyDown(object sender, KeyEventArgs e)

@@ -125,6 +125,7 @@ namespace RoverBTUSW
                 _log.Error("Error opening link.");
                 ModalErrorDialog modalErrorDialog = new ModalErrorDialog();
                 modalErrorDialog.ShowDialog(this);
+                modalErrorDialog.Dispose();
             }
             
 
@@ -370,12 +371,14 @@ namespace RoverBTUSW
                 _log.Info("About dialog called.");
                 About aboutForm = new About(Program.CurrentVersion, ConfigurationManager.AppSettings["CopyrightYear"], null);
                 aboutForm.ShowDialog(this);
+                aboutForm.Dispose();
             }
             catch (Exception)
             {
                 _log.Error("Error loading About dialog.");
                 ModalErrorDialog modalErrorDialog = new ModalErrorDialog();
                 modalErrorDialog.ShowDialog(this);
+                modalErrorDialog.Dispose();
             }
 
         }
@@ -404,6 +407,7 @@ namespace RoverBTUSW
                 _log.Error("Error opening link.");
                 ModalErrorDialog modalErrorDialog = new ModalErrorDialog();
                 modalErrorDialog.ShowDialog(this);
+                modalErrorDialog.Dispose();
             }
         }
         /// <summary>
@@ -603,6 +607,7 @@ namespace RoverBTUSW
             // The dialog is modal, so the caller continues only after it is closed.
             ModalErrorDialog modalErrorDialog = new ModalErrorDialog();
             modalErrorDialog.ShowDialog(this);
+            modalErrorDialog.Dispose();
         }
     }
 }
