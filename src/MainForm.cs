@@ -81,7 +81,9 @@ namespace RoverBTUSW
                         {
 			                btnNext.Enabled = false;
                             lblRoverGlobalStatus.Text = "No Rover BT connected.";
+                            Image previousImage = imgStatus.Image;
                             imgStatus.Image = Image.FromStream(new System.IO.MemoryStream(Properties.Resources.icon_not_connected));
+                            previousImage?.Dispose();
                             lblRoverGlobalStatus.ForeColor = ColorTranslator.FromHtml("#D2000D");
                             Invalidate();//redraw the form      
                         });
@@ -90,7 +92,9 @@ namespace RoverBTUSW
                         {
                             btnNext.Enabled = true;
                             lblRoverGlobalStatus.Text = "Rover BT connected.";
+                            Image previousImage = imgStatus.Image;
                             imgStatus.Image = Image.FromStream(new System.IO.MemoryStream(Properties.Resources.icon_connected));
+                            previousImage?.Dispose();
                             lblRoverGlobalStatus.ForeColor = ColorTranslator.FromHtml("#5CA100");
                             ActiveControl = null; //forcing focus on the second button
                             btnNext.Focus();

@@ -161,6 +161,7 @@ namespace RoverBTUSW
         {
             // Only "updating", "success", "error" and "new" are recognised. Any other value leaves
             // the image unchanged.
+            Image previousImage = imgUpdateStatus.Image;
             if (status.Equals("updating"))
             {
                 imgUpdateStatus.Image = Image.FromStream(new MemoryStream(Properties.Resources.icon_progress_gif));
@@ -179,6 +180,10 @@ namespace RoverBTUSW
                 imgUpdateStatus.Image = Image.FromStream(new MemoryStream(Properties.Resources.icon_success));
                 imgUpdateStatus.Visible = false;
                 imgUpdateStatus.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            }
+            if (imgUpdateStatus.Image != previousImage)
+            {
+                previousImage?.Dispose();
             }
         }
         /// <summary>
@@ -297,7 +302,9 @@ namespace RoverBTUSW
                                  {
                                      btnUpdate.Enabled = false;
                                      lblRoverGlobalStatus.Text = "No Rover BT connected.";
+                                     Image previousImage = imgStatus.Image;
                                      imgStatus.Image = Image.FromStream(new MemoryStream(Properties.Resources.icon_not_connected));
+                                     previousImage?.Dispose();
                                      lblRoverGlobalStatus.ForeColor = ColorTranslator.FromHtml("#D2000D");
                                      // During an update, a disconnect changes only the connection
                                      // status. The progress image and update labels stay as they
@@ -330,7 +337,9 @@ namespace RoverBTUSW
                                      }
 
                                      lblRoverGlobalStatus.Text = "Rover BT connected.";
+                                     Image previousImage = imgStatus.Image;
                                      imgStatus.Image = Image.FromStream(new MemoryStream(Properties.Resources.icon_connected));
+                                     previousImage?.Dispose();
                                      lblRoverGlobalStatus.ForeColor = ColorTranslator.FromHtml("#5CA100");
                                      this.Invalidate();
                                  });
