@@ -245,7 +245,7 @@ namespace RoverBTUSW
             // device-change handling.
             base.WndProc(ref m);
             const int WM_DEVICECHANGE = 0x219;
-            const int wParamDevicePresent = 0x8000;
+            const int DBT_DEVICEARRIVAL = 0x8000;
             const int DBT_DEVICEREMOVECOMPLETE = 0x8004;
 
             if (m.Msg == WM_DEVICECHANGE)
@@ -256,10 +256,10 @@ namespace RoverBTUSW
                 switch (wParam)
                 {
                     // Device arrived
-                    case wParamDevicePresent:
+                    case DBT_DEVICEARRIVAL:
                         // The check runs on its own thread. RoverWatcher marshals its UI work
                         // through Invoke, so it can be called from here.
-                        Thread deviceChangeThread = new Thread(() =>
+                        Thread arrivalThread = new Thread(() =>
                         {
                             lock (deviceCheckLock)
                             {
@@ -267,12 +267,12 @@ namespace RoverBTUSW
                                 RoverWatcher();
                             }
                         });
-                        deviceChangeThread.Start();
+                        arrivalThread.Start();
 
                         break;
                     // Device removed
                     case DBT_DEVICEREMOVECOMPLETE:
-                        Thread deviceChangeThread2 = new Thread(() =>
+                        Thread removalThread = new Thread(() =>
                         {
                             lock (deviceCheckLock)
                             {
@@ -280,7 +280,7 @@ namespace RoverBTUSW
                                 RoverWatcher();
                             }
                         });
-                        deviceChangeThread2.Start();
+                        removalThread.Start();
                         break;
                 }
 
