@@ -103,7 +103,7 @@ namespace RoverBTUSW
             this.btnAbtClose.TabIndex = 0;
             this.btnAbtClose.Text = "CLOSE";
             this.btnAbtClose.UseVisualStyleBackColor = true;
-            this.btnAbtClose.Click += new System.EventHandler(this.BtnPolicy_Click);
+            this.btnAbtClose.Click += new System.EventHandler(this.BtnAbtClose_Click);
             // 
             // lineSeparator
             // 

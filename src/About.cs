@@ -48,7 +48,7 @@ namespace RoverBTUSW
             this.btnTIEducation.ForeColor = ColorTranslator.FromHtml("#59595C");
         }
 
-        private void BtnPolicy_Click(object sender, EventArgs e)
+        private void BtnAbtClose_Click(object sender, EventArgs e)
         {
             Close();
         }
