@@ -5,7 +5,7 @@ using Xunit;
 namespace RoverBTUSW.Tests
 {
     /// <summary>
-    /// The EULA job, through EULADialog as Program uses it.
+    /// Accepting and declining the EULA, through EULADialog as Program uses it.
     /// </summary>
     public class EulaTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace RoverBTUSW.Tests
 {
     /// <summary>
-    /// The start job, through the built program.
+    /// Starting the built program.
     /// </summary>
     public class StartTests
     {
